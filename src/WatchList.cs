@@ -10,12 +10,12 @@ namespace ZalleDor
         {
             // The watch list lives in the companion logger's settings folder, found by swapping
             // the folder name in this program's settings path.
-            string wordsfile = MainWorker.userPathSettings;
-            wordsfile = wordsfile.Replace("HI-QSO-Party", "ACLog");
-            if (!ApplicationPath.DirectoryExists(wordsfile)) return;
+            string watchListFile = MainWorker.userPathSettings;
+            watchListFile = watchListFile.Replace("HI-QSO-Party", "ACLog");
+            if (!ApplicationPath.DirectoryExists(watchListFile)) return;
 
 
-            wordsfile += @"\WatchList.txt";
+            watchListFile += @"\WatchList.txt";
 
             try
             {
@@ -23,9 +23,9 @@ namespace ZalleDor
                 // empty or partly filled.
                 WatchListRecords.WatchlistRecords.Clear();
                 
-                if (ApplicationPath.FileExists(wordsfile))
+                if (ApplicationPath.FileExists(watchListFile))
                 {
-                    foreach (string WatchListln in FileFunctions.ReadAsciiFile(wordsfile, true))
+                    foreach (string WatchListln in FileFunctions.ReadAsciiFile(watchListFile, true))
                     {
                         VariablesWatchListRecords vvDXSpind = new VariablesWatchListRecords();
                         // A line without a comma makes data[1] throw; the catch below reports it
