@@ -27,15 +27,15 @@ namespace ZalleDor
                 {
                     foreach (string WatchListln in FileFunctions.ReadAsciiFile(watchListFile, true))
                     {
-                        VariablesWatchListRecords vvDXSpind = new VariablesWatchListRecords();
+                        VariablesWatchListRecords watchListRecord = new VariablesWatchListRecords();
                         // A line without a comma makes data[1] throw; the catch below reports it
                         // and loading stops at that line.
                         List<string> data = StringFunctions.ParseCommaDelimitedData(WatchListln);
                         // Matching is exact and case-sensitive, so the call is kept as written in
                         // the file.
-                        vvDXSpind.Call = data[0];
-                        vvDXSpind.Description = data[1];
-                        WatchListRecords.WatchlistRecords.Add(vvDXSpind);
+                        watchListRecord.Call = data[0];
+                        watchListRecord.Description = data[1];
+                        WatchListRecords.WatchlistRecords.Add(watchListRecord);
                     }
                 }
             }
